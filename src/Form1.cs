@@ -1,7 +1,7 @@
 using System;
 using System.IO.Ports;
 using System.Diagnostics;
-
+using System.Drawing;
 
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -11,6 +11,142 @@ namespace WLKB232_Configuration
 {
     public partial class Form1 : Form
     {
+        // one entry of the model table: the "-nnn" of the model name, its voltage and current limit (mA)
+        private struct model_info
+        {
+            public string modelno;
+            public byte voltage;
+            public int clim;
+
+            public model_info(string m, byte v, int c)
+            {
+                this.modelno = m;
+                this.voltage = v;
+                this.clim = c;
+            }
+        }
+
+        private static readonly model_info[] modelnumber =
+        {
+            new model_info("-014", 5, 100),
+            new model_info("-016", 5, 50),
+            new model_info("-034", 5, 100),
+            new model_info("-036", 5, 150),
+            new model_info("-110", 10, 100),
+            new model_info("-130", 10, 150),
+        };
+        private static readonly int model_count = modelnumber.Length;
+
+        private static readonly string[] baud_rates = { "1200", "2400", "4800", "9600", "19200", "38400" };
+        // in the order of the eBaud parity digits 1, 0, 2 (create_ebaud_command)
+        private static readonly string[] parities = { "Odd", "None", "Even" };
+
+        private PgmAdapter pa1;
+        private byte unit_voltage;
+        private int unit_curlim;
+        private bool AdminAccess;
+        private string recstring = "";
+
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            pa1 = new PgmAdapter(this);
+            pa1.InitUSBport();
+            if (pa1.SearchForProgramAdapter() > 0)
+                pa1.ConnectMCP2221A();
+
+            for (int i = 0; i < model_count; i++)
+                device_model.Items.Add("WLKB232" + modelnumber[i].modelno);
+
+            comboBox2.Items.AddRange(baud_rates);
+            comboBox2.SelectedIndex = 3;
+            comboBox4.Items.Add("eBaud");
+            comboBox4.Items.AddRange(baud_rates);
+            comboBox3.Items.AddRange(parities);
+            comboBox3.SelectedIndex = 1;
+            comboBox5.Items.AddRange(parities);
+
+            SetAdminAccess = false;
+            store_setup_menu_item = false;
+            AdminAccessLabelVisibiliy = false;
+
+            SearchCOMports();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            pa1.Disconnect();
+        }
+
+        public void AddToListBox(string s)
+        {
+            listBox1.Items.Add(s);
+        }
+
+        private void SearchCOMports()
+        {
+            string[] ports = SerialPort.GetPortNames();
+
+            comboBox1.Items.Clear();
+            comboBox1.Items.AddRange(ports);
+
+            if (ports.Length == 0)
+                AddToListBox("No serial port found");
+            else
+            {
+                comboBox1.SelectedIndex = 0;
+                AddToListBox("Serial ports found: " + string.Join(", ", ports));
+            }
+
+            setup_serial();
+        }
+
+        private void setup_serial()
+        {
+            // Mono can't change these on an open port; button7 opens it again
+            if (serialPort1.IsOpen)
+                serialPort1.Close();
+
+            if (comboBox1.SelectedIndex >= 0)
+                serialPort1.PortName = comboBox1.Text;
+            serialPort1.BaudRate = int.Parse(comboBox2.Text);
+            serialPort1.Parity = (Parity) Enum.Parse(typeof(Parity), comboBox3.Text);
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            // collects the device's reply for button7 (DataReceived is never raised on Mono)
+            if (serialPort1.IsOpen && serialPort1.BytesToRead > 0)
+                recstring += serialPort1.ReadExisting();
+        }
+
+        private void drawOutline(GroupBox gb)
+        {
+            using (Graphics g = gb.CreateGraphics())
+                g.DrawRectangle(Pens.Black, 0, 0, gb.Width - 1, gb.Height - 1);
+        }
+
+        private void ShowTheBrowser(string file)
+        {
+            try
+            {
+                string path = System.IO.Path.Combine(Application.StartupPath, file);
+
+                // Mono's shell execute doesn't pass a file on to the desktop's opener, so it is called here
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + path + "\"");
+                else
+                    Process.Start(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error opening " + file + " .. " + ex.Message, "Help Error");
+            }
+        }
 
         private void device_model_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -53,10 +53,10 @@ namespace WLKB232_Configuration
             // Only devices matching this VID and PID are counted.
             this.PScount = GetDeviceCount(PSvid, PSpid);
 
-            if (this.PScount == 0) { main.AddToCommBox("WARNING - Could not find any USB PROGIT-1 devices connected"); }
+            if (this.PScount == 0) { main.AddToListBox("WARNING - Could not find any USB PROGIT-1 devices connected"); }
             else
             {
-                main.AddToCommBox("Found " + this.PScount.ToString() + " MCP2221 USB/I2C interfaces");
+                main.AddToListBox("Found " + this.PScount.ToString() + " MCP2221 USB/I2C interfaces");
                 // Enabling the timer before setting Interval means it may first run at its default
                 // interval.
                 ledtimer.Enabled = true;
@@ -246,7 +246,7 @@ namespace WLKB232_Configuration
             }
             catch
             {
-                main.AddToCommBox("Failed to disconnect MCP2221");
+                main.AddToListBox("Failed to disconnect MCP2221");
                 return (false);
             }
         }
@@ -274,7 +274,7 @@ namespace WLKB232_Configuration
                 {
                     h = mcp2221_dll_m.MCP2221.M_Mcp2221_GetLastError();
                     this.device_connected = false;
-                    main.AddToCommBox("Faile to connect.   Error " + h.ToString());
+                    main.AddToListBox("Faile to connect.   Error " + h.ToString());
                 }
                 return (this.device_connected);
             }
