@@ -87,7 +87,7 @@ namespace WLKB232_Configuration
             // 
             // changeWLKB232EbaudToolStripMenuItem
             // 
-            this.changeWLKB232EbaudToolStripMenuItem.Text = "Change WLKB232 eBaud";
+            this.changeWLKB232EbaudToolStripMenuItem.Text = "Change eBaud";
             this.changeWLKB232EbaudToolStripMenuItem.Click += new System.EventHandler(this.changeWLKB232EbaudToolStripMenuItem_Click);
             // 
             // gbEbaud

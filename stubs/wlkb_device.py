@@ -8,7 +8,7 @@ import os, pty, re, select, signal, sys, tty
 link = sys.argv[1]
 master, slave = pty.openpty()
 tty.setraw(slave)
-if os.path.lexists(link):
+if os.path.islink(link):
     os.unlink(link)
 os.symlink(os.ttyname(slave), link)
 signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
