@@ -184,20 +184,19 @@ namespace WLKB232_Configuration
                     GP_Direction[3] = 0x0;
                     GP_Value[3] = 0xff;
 
-                    // The return codes of these device calls are ignored, so retVal stays true
-                    // even if one fails.
-                    mcp2221_dll_m.MCP2221.M_Mcp2221_SetGpioSettings(this.MCP2221Ptr, storage_select, GP_Function, GP_Direction, GP_Value);
+                    // retVal turns false if any of the setup calls returns an error status.
+                    retVal &= (mcp2221_dll_m.MCP2221.M_Mcp2221_SetGpioSettings(this.MCP2221Ptr, storage_select, GP_Function, GP_Direction, GP_Value) == 0);
 
 
                     //set the DAC voltage reference to 4.096v and the output to two lines
                     //also fix the analog input reference to 4.096v as well
 
-                    mcp2221_dll_m.MCP2221.M_Mcp2221_SetDacVref(this.MCP2221Ptr, storage_select, 3);
-                    mcp2221_dll_m.MCP2221.M_Mcp2221_SetDacValue(this.MCP2221Ptr, storage_select, 2);
+                    retVal &= (mcp2221_dll_m.MCP2221.M_Mcp2221_SetDacVref(this.MCP2221Ptr, storage_select, 3) == 0);
+                    retVal &= (mcp2221_dll_m.MCP2221.M_Mcp2221_SetDacValue(this.MCP2221Ptr, storage_select, 2) == 0);
                     // The read-back vref and val are kept only in locals and never returned.
                     mcp2221_dll_m.MCP2221.M_Mcp2221_GetDacVref(this.MCP2221Ptr, storage_select, ref vref);
                     mcp2221_dll_m.MCP2221.M_Mcp2221_GetDacValue(this.MCP2221Ptr, storage_select, ref val);
-                    mcp2221_dll_m.MCP2221.M_Mcp2221_SetAdcVref(this.MCP2221Ptr, storage_select, 3);
+                    retVal &= (mcp2221_dll_m.MCP2221.M_Mcp2221_SetAdcVref(this.MCP2221Ptr, storage_select, 3) == 0);
                 }
                 else
                 {
@@ -260,9 +259,9 @@ namespace WLKB232_Configuration
                 // Always opens index 0, so when several adapters are found only the first is used.
                 this.MCP2221Ptr = mcp2221_dll_m.MCP2221.M_Mcp2221_OpenByIndex(PSvid, PSpid, 0);
 
-                // ToInt32 throws on a 64-bit process if the handle does not fit, which lands in
-                // the catch below.
-                int h = this.MCP2221Ptr.ToInt32();
+                // ToInt64 keeps the whole handle, which on a 64-bit process may lie above the
+                // 32-bit range.
+                long h = this.MCP2221Ptr.ToInt64();
                 if (h != -1)
                 {
                     this.device_connected = true;

@@ -72,6 +72,11 @@ public class Form1Tests : IDisposable
         start("0");
         Assert.Contains("WARNING - Could not find any USB PROGIT-1 devices connected", log());
         Assert.DoesNotContain("OpenByIndex", this.adapter.ToString());
+
+        // a handle above the 32-bit range, as a 64-bit process can get
+        typeof(mcp2221_dll_m.MCP2221).GetField("next_handle", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 0x1FFFFFFFFL);
+        start();
+        Assert.Matches(@"OpenByIndex 1240 221 0 -> 8589934591\r?\nMCP2221: SetGpioSettings 8589934591 1 ", this.adapter.ToString());
     }
 
     [Fact]

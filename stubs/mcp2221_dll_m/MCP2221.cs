@@ -18,7 +18,7 @@ namespace mcp2221_dll_m
         private const int E_BAD_STORAGE = -103;
 
         private static int last_error = 0;
-        private static int next_handle = 1;
+        private static long next_handle = 1;
         private static readonly HashSet<IntPtr> open_handles = new HashSet<IntPtr>();
 
         // kept per storage
