@@ -84,11 +84,10 @@ namespace WLKB232_Configuration
 
     }
 
-        public void SetDacValue(byte b, byte sram)
+        public void SetDacValue(byte dac_value, byte sram)
         {
-            // The arguments go to the DLL in the order handle, sram, b, so sram selects storage
-            // and b is the DAC value.
-            mcp2221_dll_m.MCP2221.M_Mcp2221_SetDacValue(MCP2221Ptr, sram, (byte)b);
+            // The DLL takes the storage select (sram) before the DAC value.
+            mcp2221_dll_m.MCP2221.M_Mcp2221_SetDacValue(MCP2221Ptr, sram, dac_value);
         }
 
         public int GetAnalogVoltages(ref int current, ref int voltage)
