@@ -191,7 +191,7 @@ namespace WLKB232_Configuration
 
             // Converts the current limit to a DAC step at 4.83871 per step. For example, 100 /
             // 4.83871 = 20.67, which rounds to 21. This is the inverse of the trackBar1 scaling.
-            dac_setting = (byte)Math.Round((double) (unit_curlim / 4.83871f),0);
+            dac_setting = (byte)Math.Round(unit_curlim / 4.83871f,0);
 
             //BEWARE -- NEED TO SET DAC SETTING FIRST, as it gets cleared in SetVoltage
             pa1.SetDacValue(dac_setting, 1);
@@ -206,16 +206,16 @@ namespace WLKB232_Configuration
 
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
-            byte dac_value = 0;
+            byte curlim = 0;
 
             // Shows the limit for the chosen step. For example, step 21 * 4.83871 = 101.6, shown
             // as 102.
-            dac_value = (byte) Math.Round((double) (4.83871f * trackBar1.Value));
+            curlim = (byte) Math.Round(4.83871f * trackBar1.Value);
 
             // The DAC receives the raw trackBar1 step, not the scaled value.
             pa1.SetDacValue((byte) trackBar1.Value, 1);
 
-            ScreenClim.Text = dac_value.ToString("0");
+            ScreenClim.Text = curlim.ToString("0");
             label27.Text = trackBar1.Value.ToString();
         }
 
